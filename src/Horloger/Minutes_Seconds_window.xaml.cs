@@ -1090,6 +1090,10 @@ namespace Horloger
         {
             RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");
             AppData_folder = key.GetValue("AppData").ToString() + @"\LanvaLio\Horloger";
+            System.IO.Directory.CreateDirectory(AppData_folder);
+            foreach (string file in new string[] { SettingFile, TempFile })
+                if (!System.IO.File.Exists(AppData_folder + file))
+                    System.IO.File.Copy(appPath + file, AppData_folder + file);
 
 
             InitializeComponent();

@@ -245,7 +245,7 @@ public void UpdateFromTemp()
                         Display_Date_cbx.IsChecked = false;
                     }
                 // Background transparency Slider
-                        Bkg_sldr.Value = Convert.ToInt32(Back_trans.Value.ToString());
+                        Bkg_sldr.Value = Convert.ToDouble(Back_trans.Value.ToString());
                 // Always on top Checkbox
                 if (Topmost.Value.ToString() == "true")
                 {
