@@ -664,7 +664,6 @@ namespace Horloger
             IniFileValue Text_Color_d = Midle_back.GotoValue("Color");
 
 
-            TotalGrid.Height = System.Convert.ToDouble(Date_height.Value.ToString()) + System.Convert.ToDouble(Local_height.Value.ToString()) + System.Convert.ToDouble(BPos_y_d.Value.ToString());
             if (Date_height.Value.ToString() == "Auto")
             {
                 Date_ctrl.Height = System.Convert.ToDouble(this.Height);
@@ -673,15 +672,16 @@ namespace Horloger
             {
                 Date_ctrl.Height = System.Convert.ToDouble(Date_height.Value.ToString());
             }
+            TotalGrid.Height = Date_ctrl.Height + System.Convert.ToDouble(Local_height.Value.ToString()) + System.Convert.ToDouble(BPos_y_d.Value.ToString());
 
 
             Date_ctrl.Date_bkg_Left.Width = System.Convert.ToDouble(bkg_L.Value.ToString());
-            Date_ctrl.Date_bkg_Left.Height = System.Convert.ToDouble(Date_height.Value.ToString());
+            Date_ctrl.Date_bkg_Left.Height = Date_ctrl.Height;
 
-            Date_ctrl.Date_bkg_Center.Height = System.Convert.ToDouble(Date_height.Value.ToString());
+            Date_ctrl.Date_bkg_Center.Height = Date_ctrl.Height;
 
             Date_ctrl.Date_bkg_Right.Width = System.Convert.ToDouble(bkg_R.Value.ToString());
-            Date_ctrl.Date_bkg_Right.Height = System.Convert.ToDouble(Date_height.Value.ToString());
+            Date_ctrl.Date_bkg_Right.Height = Date_ctrl.Height;
 
             Date_ctrl.Margin = new Thickness(Date_ctrl.Margin.Left, System.Convert.ToDouble(BPos_y_d.Value.ToString()), Date_ctrl.Margin.Right, Date_ctrl.Margin.Bottom);
 
