@@ -26,9 +26,9 @@ namespace Horloger
         string TempFile = "\\Temp.cnf";
         string Skin_fldr = "\\Skin\\";
         string Ch_Skin_fldr;
-        string CurentLanguage;
+        string CurrentLanguage;
         string SkinsInfo_title;
-        public void UpdateLnaguage()
+        public void UpdateLanguage()
         {
             //Read Language File
             IniFileReader R = new IniFileReader(appPath + LangFile_fldr + LangFile_file + ".ini");
@@ -168,7 +168,7 @@ namespace Horloger
         }
         public void ApplyLanguage()
         {
-            UpdateLnaguage();
+            UpdateLanguage();
             this.Close();
             Settings MDS = new Settings();
             MDS.Show();
@@ -195,7 +195,7 @@ public void UpdateFromTemp()
                 IniFileValue Time_Format = R.GotoValue("Time_Format");
 
                 // Make current language = the language given from the .cnf file
-                CurentLanguage = Lang.Value.ToString();
+                CurrentLanguage = Lang.Value.ToString();
                 // Applying skin
                 Application.Current.Properties["navigatse"] = Skin.Value.ToString();
                 LangFile_file = Lang.Value.ToString();
@@ -495,9 +495,9 @@ public void UpdateFromTemp()
         {
             SaveTemp();
             Apply_settings_btn.IsEnabled = false;
-            if (CurentLanguage != Language_cbb.Text)
+            if (CurrentLanguage != Language_cbb.Text)
             {
-                CurentLanguage = Language_cbb.Text;
+                CurrentLanguage = Language_cbb.Text;
                 ApplyLanguage();
             }
         }
@@ -515,7 +515,7 @@ public void UpdateFromTemp()
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             UpdateFromTemp();
-            UpdateLnaguage();
+            UpdateLanguage();
         }
 
         private void manualpos_cbx_Click(object sender, RoutedEventArgs e)

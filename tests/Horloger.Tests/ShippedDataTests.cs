@@ -81,7 +81,7 @@ namespace Horloger.Tests
         public void LanguageFile_HoldsEveryTextTheWindowsRead()
         {
             var texts = Read("lang/English.ini",
-                ReadsOf(Clock, "UpdateDate").Concat(ReadsOf(Clock, "UpdateLanguage")).Concat(ReadsOf(Dialog, "UpdateLnaguage")));
+                ReadsOf(Clock, "UpdateDate").Concat(ReadsOf(Clock, "UpdateLanguage")).Concat(ReadsOf(Dialog, "UpdateLanguage")));
             Assert.Contains(texts[("Horloger", "Right_to_left")], new[] { "true", "false" });
         }
 
