@@ -25,26 +25,18 @@ namespace Horloger.Controls {
     public int Value { get { return _value; } set { } }
 
     private int GetFirstDigit(int n) {
-      int a = n;
-      if (a > 9) {
-        return a /10;
+      if (n > 9) {
+        return n /10;
       }
       return 0;
     }
 
     private int GetLastDigit(int n) {
-      int a = n;
-      if (a > 9) 
+      if (n > 9) 
       {
-        return GetRemainder(a, 10);
+        return n % 10;
       }
-      return a;
-    }
-
-    private static int GetRemainder(int a, int b)
-    {
-        int c = a / b;
-        return a - (c * b);
+      return n;
     }
 
     string appPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
