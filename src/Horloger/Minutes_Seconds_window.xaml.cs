@@ -478,7 +478,6 @@ namespace Horloger
             IniFileValue Points_Visible = Midle_back.GotoValue("Visible");
 
 
-            Storyboard animat_anim = (Storyboard)Resources["Standard_Anim_toIn"];
             if (Points_Visible.Value.ToString() == "true")
             {
                 HM_Points_Grd.Width = System.Convert.ToDouble(Points_width.Value.ToString());
@@ -666,7 +665,7 @@ namespace Horloger
 
             if (Date_height.Value.ToString() == "Auto")
             {
-                Date_ctrl.Height = System.Convert.ToDouble(this.Height);
+                Date_ctrl.Height = this.Height;
             }
             else
             {
